@@ -1,17 +1,12 @@
 using System.Threading.Tasks;
 using Ixtetor.Docs.Admin.GithubProjects;
-using Ixtetor.Docs.Admin.Permissions;
-using Ixtetor.Docs.GithubProjects;
-using Ixtetor.Vcp.AspNetCore.Mvc.Core.Validation;
 using Ixtetor.Vcp.AspNetCore.Mvc.UI.Bootstrap.TagHelpers.Form;
 using Ixtetor.Vcp.AspNetCore.Mvc.UI.Bootstrap.TagHelpers.Modal;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.RazorPages;
-using Ixtetor.Vcp.DependencyInjection;
 using Microsoft.AspNetCore.Mvc.Localization;
 using Ixtetor.Docs.Localization;
-using Ixtetor.Docs.Admin.AdminPermissions;
 
 namespace Ixtetor.Docs.Admin.Pages.Docs.Admin.Projects
 {
@@ -40,7 +35,7 @@ namespace Ixtetor.Docs.Admin.Pages.Docs.Admin.Projects
             GithubProject = new EditGithubProjectViewModel(githubProject);
         }
 
-        public async Task<NoContentResult> OnPostEditAsync()
+        public async Task<NoContentResult> OnPostAsync()
         {
             ValidateViewModel(GithubProject);
 

@@ -1,0 +1,7 @@
+namespace Ixtetor.Docs.Admin.GithubProjects
+{
+    public class GetGithubProjectForEditInput
+    {
+        public string Name { get; set; }
+    }
+}

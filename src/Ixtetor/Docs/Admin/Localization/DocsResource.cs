@@ -1,0 +1,6 @@
+namespace Ixtetor.Docs.Localization
+{
+    public class DocsResource
+    {
+    }
+}
